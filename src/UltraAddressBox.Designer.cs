@@ -679,7 +679,7 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
             {
                 int val = Convert.ToInt32(this.cboCountry.Value);
 
-                if (val == COUNTRY_ID_INDIA)
+                if (val == this.defaultCountryID)
                 {
                     this.cboState.Enabled = true;
                     this.txtState.Text = "";

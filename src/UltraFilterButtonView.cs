@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.ComponentModel;
-using Infragistics.Shared;
 using System.Text;
 
 using Bralerio.Shared;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using Bralerio.Shared;
-using Bralerio.Windows.Forms.InfragisticsExtended.UltraMessageBox ;
 using Bralerio.Windows.Forms.InfragisticsExtended;
 
 namespace Bralerio.Windows.Forms.InfragisticsExtended
@@ -252,6 +251,7 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
             ultraFilterFullview.AvailableGridWidth = availableGridWidth;
             ultraFilterFullview.SelectedGridWidth = selectedGridWidth;
             ultraFilterFullview.GridHeight = gridHeight;
+            ultraFilterFullview.ShowUpDownButton = showUpDownButton;
             ultraFilterFullview.RefreshData();
             ultraFilterFullview.MaxSelected = maxSelected;
             ultraFilterFullview.ResetAllowFilter();

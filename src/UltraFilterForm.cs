@@ -306,7 +306,7 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
             DataTable dtParentDT = this.parentSource.DataSource;
             if (!dtParentDT.Columns.Contains(SELECT_COLUMN))
             {
-                dtParentDT.Columns.Add(new DataColumn(SELECT_COLUMN, typeof(bool)));
+                dtParentDT.Columns.Add(new DataColumn(SELECT_COLUMN, typeof(bool)) { DefaultValue = false });
             }
         }
 
@@ -780,8 +780,8 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
                         if (Convert.ToInt32(dataRow.Cells[parentRefKeyColumn].Value) == Convert.ToInt32(childRefKeySelectedValue))
                         {
                             currentValue =
-                                (bool)
-                                this.GetActiveColumnValue(this.childSource.DataSource, grid.ActiveRow.Index, columnKey);
+                                !(bool)
+                                this.GetActiveColumnValue(this.childNewData, grid.ActiveRow.Index, columnKey);
                             // Unticking a child also unticks its parent. Ticking a child never
                             // ticks the parent.
                             if (!currentValue)

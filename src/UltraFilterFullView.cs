@@ -9,7 +9,6 @@ using Infragistics.Win.UltraWinEditors;
 using Bralerio.Shared; 
 using System.Configuration;
 using Bralerio.Windows.Forms.Controls;
-using Bralerio.Windows.Forms.Infragistics.UltraExtended;
 #endregion
 namespace Bralerio.Windows.Forms.InfragisticsExtended
 {
@@ -75,6 +74,8 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
         private global::Infragistics.Win.Misc.UltraButton uBtnRemoveAll;
         private global::Infragistics.Win.Misc.UltraButton uBtnRemoveSelected;
         private global::Infragistics.Win.Misc.UltraButton uBtnMoveSelected;
+        private global::Infragistics.Win.Misc.UltraButton uBtnMoveUp;
+        private global::Infragistics.Win.Misc.UltraButton uBtnMoveDown;
         private System.Windows.Forms.Panel pnlAvailable;
         private global::Infragistics.Win.UltraWinGrid.UltraGrid ugAvailable;
         private System.Windows.Forms.Panel panel1;
@@ -431,6 +432,8 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
             global::Infragistics.Win.UltraWinToolTip.UltraToolTipInfo ultraToolTipInfo5 = new global::Infragistics.Win.UltraWinToolTip.UltraToolTipInfo("DeSelect", global::Infragistics.Win.ToolTipImage.Default, null, global::Infragistics.Win.DefaultableBoolean.Default);
             global::Infragistics.Win.Appearance appearance6 = new global::Infragistics.Win.Appearance();
             global::Infragistics.Win.UltraWinToolTip.UltraToolTipInfo ultraToolTipInfo6 = new global::Infragistics.Win.UltraWinToolTip.UltraToolTipInfo("Select", global::Infragistics.Win.ToolTipImage.Default, null, global::Infragistics.Win.DefaultableBoolean.Default);
+            global::Infragistics.Win.UltraWinToolTip.UltraToolTipInfo ultraToolTipInfo7 = new global::Infragistics.Win.UltraWinToolTip.UltraToolTipInfo("Move Up", global::Infragistics.Win.ToolTipImage.Default, null, global::Infragistics.Win.DefaultableBoolean.Default);
+            global::Infragistics.Win.UltraWinToolTip.UltraToolTipInfo ultraToolTipInfo8 = new global::Infragistics.Win.UltraWinToolTip.UltraToolTipInfo("Move Down", global::Infragistics.Win.ToolTipImage.Default, null, global::Infragistics.Win.DefaultableBoolean.Default);
             global::Infragistics.Win.Appearance appearance7 = new global::Infragistics.Win.Appearance();
             global::Infragistics.Win.Appearance appearance8 = new global::Infragistics.Win.Appearance();
             global::Infragistics.Win.Appearance appearance9 = new global::Infragistics.Win.Appearance();
@@ -455,6 +458,8 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
             this.uBtnRemoveAll = new global::Infragistics.Win.Misc.UltraButton();
             this.uBtnRemoveSelected = new global::Infragistics.Win.Misc.UltraButton();
             this.uBtnMoveSelected = new global::Infragistics.Win.Misc.UltraButton();
+            this.uBtnMoveUp = new global::Infragistics.Win.Misc.UltraButton();
+            this.uBtnMoveDown = new global::Infragistics.Win.Misc.UltraButton();
             this.ultraPanel1 = new global::Infragistics.Win.Misc.UltraPanel();
             this.lblAvailableRecords = new global::Infragistics.Win.Misc.UltraLabel();
             this.lblSelectedRecords = new global::Infragistics.Win.Misc.UltraLabel();
@@ -591,6 +596,30 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
             ultraToolTipInfo6.ToolTipText = "Select";
             this.ultraToolTipManager1.SetUltraToolTip(this.uBtnMoveSelected, ultraToolTipInfo6);
             // 
+            // uBtnMoveUp
+            // 
+            this.uBtnMoveUp.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.uBtnMoveUp.Location = new System.Drawing.Point(10, 118);
+            this.uBtnMoveUp.Name = "uBtnMoveUp";
+            this.uBtnMoveUp.Size = new System.Drawing.Size(26, 26);
+            this.uBtnMoveUp.TabIndex = 9;
+            this.uBtnMoveUp.Text = "Up";
+            ultraToolTipInfo7.ToolTipText = "Move Up";
+            this.ultraToolTipManager1.SetUltraToolTip(this.uBtnMoveUp, ultraToolTipInfo7);
+            this.uBtnMoveUp.Click += new System.EventHandler(this.uBtnMoveUp_Click);
+            // 
+            // uBtnMoveDown
+            // 
+            this.uBtnMoveDown.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.uBtnMoveDown.Location = new System.Drawing.Point(10, 150);
+            this.uBtnMoveDown.Name = "uBtnMoveDown";
+            this.uBtnMoveDown.Size = new System.Drawing.Size(26, 26);
+            this.uBtnMoveDown.TabIndex = 10;
+            this.uBtnMoveDown.Text = "Dn";
+            ultraToolTipInfo8.ToolTipText = "Move Down";
+            this.ultraToolTipManager1.SetUltraToolTip(this.uBtnMoveDown, ultraToolTipInfo8);
+            this.uBtnMoveDown.Click += new System.EventHandler(this.uBtnMoveDown_Click);
+            // 
             // ultraPanel1
             // 
             this.ultraPanel1.ClientArea.Controls.Add(this.lblAvailableRecords);
@@ -659,10 +688,12 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
             // pnlUpDownButton
             // 
             this.pnlUpDownButton.BackColor = System.Drawing.Color.Transparent;
+            this.pnlUpDownButton.Controls.Add(this.uBtnMoveUp);
+            this.pnlUpDownButton.Controls.Add(this.uBtnMoveDown);
             this.pnlUpDownButton.Dock = System.Windows.Forms.DockStyle.Left;
             this.pnlUpDownButton.Location = new System.Drawing.Point(501, 38);
             this.pnlUpDownButton.Name = "pnlUpDownButton";
-            this.pnlUpDownButton.Size = new System.Drawing.Size(10, 286);
+            this.pnlUpDownButton.Size = new System.Drawing.Size(47, 286);
             this.pnlUpDownButton.TabIndex = 47;
             // 
             // pnlSelected

@@ -56,7 +56,8 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
             horizontalPoint = new Point(290, 10);
             verticalSize = new Size(285, 228);
             verticalPoint = new Point(4, 119);
-            
+            CreatePhoneTypeSource();
+            SetControlDataSource(cboPhoneType, phoneTypeSource);
         }
 
         #endregion
@@ -324,8 +325,7 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
             this.txtArea.Text = phoneObject.AreaCode;
             this.txtPhone.Text = phoneObject.Number;
             this.txtExtension.Text = phoneObject.Extension;
-            // This assigns the enum directly, while the value member column is typed byte.
-            this.cboPhoneType.Value = phoneObject.Type;
+            this.cboPhoneType.Value = Convert.ToByte(phoneObject.Type);
             this.cboProvider.Value = phoneObject.ServiceProvider;
             this.chkDefault.Checked = phoneObject.IsDefault;
            
