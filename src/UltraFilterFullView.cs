@@ -486,6 +486,7 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
             this.grpDataFilter.SuspendLayout();
             this.pnlSelected.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.ugSelected)).BeginInit();
+            this.pnlUpDownButton.SuspendLayout();
             this.pnlMoveButtons.SuspendLayout();
             this.pnlAvailable.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.ugAvailable)).BeginInit();
@@ -914,6 +915,7 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
             this.grpDataFilter.ResumeLayout(false);
             this.pnlSelected.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.ugSelected)).EndInit();
+            this.pnlUpDownButton.ResumeLayout(false);
             this.pnlMoveButtons.ResumeLayout(false);
             this.pnlMoveButtons.PerformLayout();
             this.pnlAvailable.ResumeLayout(false);

@@ -148,7 +148,9 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended.Tests
 
             InDialog(view, dialog =>
             {
-                Assert.True(Ui.Find<Panel>(dialog, "pnlUpDownButton").Visible);
+                Panel upDown = Ui.Find<Panel>(dialog, "pnlUpDownButton");
+                Assert.True(upDown.Visible);
+                Assert.True(upDown.ClientRectangle.Contains(Ui.Find<Button>(dialog, "uBtnMoveUp").Bounds));
                 UltraGrid selected = Ui.Find<UltraGrid>(dialog, "ugSelected");
                 Ui.Press(dialog, "uBtnMoveAll");
                 Ui.Click(selected, 2, "FundName");
