@@ -15,4 +15,11 @@ fi
 dotnet build example/Bralerio.Example.csproj -c Release
 dotnet build tests/Bralerio.Windows.Forms.InfragisticsExtended.Tests.csproj -c Release
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
-xvfb-run -a mono "$runner" tests/bin/Release/net48/Bralerio.Windows.Forms.InfragisticsExtended.Tests.dll -parallel none "$@"
+log="$(mktemp)"
+status=0
+xvfb-run -a mono "$runner" tests/bin/Release/net48/Bralerio.Windows.Forms.InfragisticsExtended.Tests.dll -parallel none "$@" | tee "$log" || status=$?
+sed -nE 's/.*Total: ([0-9]+), Errors: ([0-9]+), Failed: ([0-9]+), Skipped: ([0-9]+).*/\1 \2 \3 \4/p' "$log" | while read -r total errors failed skipped; do
+    echo "$((total - errors - failed - skipped)) passed, $((errors + failed)) failed, $skipped skipped"
+done
+rm -f "$log"
+exit "$status"
