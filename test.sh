@@ -17,7 +17,7 @@ dotnet build tests/Bralerio.Windows.Forms.InfragisticsExtended.Tests.csproj -c R
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
 log="$(mktemp)"
 status=0
-xvfb-run -a mono "$runner" tests/bin/Release/net48/Bralerio.Windows.Forms.InfragisticsExtended.Tests.dll -parallel none "$@" | tee "$log" || status=$?
+xvfb-run -a mono "$runner" tests/bin/Release/net48/Bralerio.Windows.Forms.InfragisticsExtended.Tests.dll -parallel none -noshadow "$@" | tee "$log" || status=$?
 sed -nE 's/.*Total: ([0-9]+), Errors: ([0-9]+), Failed: ([0-9]+), Skipped: ([0-9]+).*/\1 \2 \3 \4/p' "$log" | while read -r total errors failed skipped; do
     echo "$((total - errors - failed - skipped)) passed, $((errors + failed)) failed, $skipped skipped"
 done
