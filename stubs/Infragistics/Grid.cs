@@ -195,11 +195,6 @@ namespace Infragistics.Win.UltraWinGrid
             Invalidate();
         }
 
-        internal void SelectionChanged()
-        {
-            Invalidate();
-        }
-
         /// <summary>The grid follows its list; rows that stay keep their place in the display order.</summary>
         private void View_ListChanged(object sender, ListChangedEventArgs e)
         {
@@ -378,11 +373,12 @@ namespace Infragistics.Win.UltraWinGrid
             int x = point.X - AutoScrollPosition.X;
             int y = point.Y - AutoScrollPosition.Y - RowsTop;
             List<UltraGridColumn> columns = ShownColumns();
-            if (y < 0 || y / RowHeight >= rows.Count || columns.Count == 0)
+            List<UltraGridRow> shown = rows.Shown();
+            if (y < 0 || y / RowHeight >= shown.Count || columns.Count == 0)
             {
                 return null;
             }
-            UltraGridRow row = rows[y / RowHeight];
+            UltraGridRow row = shown[y / RowHeight];
             int left = 0;
             foreach (UltraGridColumn column in columns)
             {
@@ -472,9 +468,10 @@ namespace Infragistics.Win.UltraWinGrid
                 TextRenderer.DrawText(g, column.Header.Caption, Font, header, ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
                 left += column.Width;
             }
-            for (int i = 0; i < rows.Count; i++)
+            List<UltraGridRow> shown = rows.Shown();
+            for (int i = 0; i < shown.Count; i++)
             {
-                UltraGridRow row = rows[i];
+                UltraGridRow row = shown[i];
                 int top = RowsTop + i * RowHeight;
                 Color back = row.Selected ? SystemColors.Highlight : SystemColors.Window;
                 Color fore = row.Selected ? SystemColors.HighlightText : SystemColors.WindowText;
@@ -614,7 +611,7 @@ namespace Infragistics.Win.UltraWinGrid
             set
             {
                 grid.Selected.Rows.Set(this, value);
-                grid.SelectionChanged();
+                grid.Invalidate();
             }
         }
     }
