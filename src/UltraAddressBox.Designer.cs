@@ -540,7 +540,7 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
             if (e.KeyChar == 8)
                 return;
             Infragistics.Win.UltraWinEditors.UltraTextEditor txtUltra = (Infragistics.Win.UltraWinEditors.UltraTextEditor)sender;
-            if (txtUltra.CharacterCasing == CharacterCasing.Normal)
+            if (txtUltra.CharacterCasing == CharacterCasing.Normal || txtUltra == this.txtPinCode)
             {
                 if (((Control)txtUltra).Name == "txtPinCode")
                 {

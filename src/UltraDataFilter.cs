@@ -453,15 +453,13 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
 				filterForm.Font = this.Font;
 
 				// Show the Filter Form
-				filterForm.ShowDialog(this.ParentForm);
+				bool accepted = filterForm.ShowDialog(this.ParentForm) == DialogResult.OK;
 
 				// Get the Display Text from the Form
 				string displayText = filterForm.DisplayText;
 				// DataChanged depends only on the displayed text. A change in the ticked rows that
-				// leaves the shortened text the same raises nothing. A null DisplayText from the
-				// form is never equal to the box text, so the box is cleared and the event is
-				// raised.
-				if(!txtDisplay.Text.Equals(displayText))
+				// leaves the shortened text the same raises nothing.
+				if(accepted && !txtDisplay.Text.Equals(displayText))
 				{
 					// Set The New Display Text
 					txtDisplay.Text = displayText;

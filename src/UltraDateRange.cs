@@ -373,8 +373,8 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
 
         /// <summary>
         /// Returns true when both pickers are empty and the pickers are nullable, or when the start
-        /// is not after the end. When only one picker is empty, the DateTime cast throws, the
-        /// exception is caught and the result is false.
+        /// is not after the end. An empty start counts as DateTime.MinValue and an empty end as
+        /// DateTime.MaxValue, so a range open at one end is valid.
         /// </summary>
         public bool ValidateDateRange()
         {
@@ -388,8 +388,8 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
                     if ((dtpFrom.Value == null) && (dtpTo.Value == null))
                         return true;
                 }
-                DateTime rFromDate = (DateTime)dtpFrom.Value;
-                DateTime rToDate = (DateTime)dtpTo.Value;
+                DateTime rFromDate = this.StartDateValue;
+                DateTime rToDate = this.EndDateValue;
 
                 if (rFromDate > rToDate)
                 {

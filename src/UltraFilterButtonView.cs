@@ -803,6 +803,7 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
 				throw ex;
 			}
 			
+			selectedGridView = new DataView(filterDataSource, SELECT_COLUMN + " = true", "", DataViewRowState.CurrentRows);
 		}
 
 		/// <summary>

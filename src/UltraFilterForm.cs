@@ -779,9 +779,7 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
                         // values that convert to integers.
                         if (Convert.ToInt32(dataRow.Cells[parentRefKeyColumn].Value) == Convert.ToInt32(childRefKeySelectedValue))
                         {
-                            currentValue =
-                                !(bool)
-                                this.GetActiveColumnValue(this.childNewData, grid.ActiveRow.Index, columnKey);
+                            currentValue = !(bool) headerRow.Cells[columnKey].Value;
                             // Unticking a child also unticks its parent. Ticking a child never
                             // ticks the parent.
                             if (!currentValue)
@@ -840,12 +838,14 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
             // it.
             childSource.DataSource = this.childNewData;
             this.displayText = GetDisplayText();
+            this.DialogResult = DialogResult.OK;
             CloseForm();
         }
 
         //event raised when user click on the Cancel button
         private void btnCancel_Click(object sender, EventArgs e)
         {
+            this.DialogResult = DialogResult.Cancel;
             CloseForm();
         }
 

@@ -514,7 +514,6 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
             this.uchkAllowFilterChild.TabIndex = 38;
             ultraToolTipInfo1.ToolTipText = "Show/Hide Filters";
             this.ultraToolTipManager1.SetUltraToolTip(this.uchkAllowFilterChild, ultraToolTipInfo1);
-            this.uchkAllowFilterChild.CheckedChanged += new System.EventHandler(this.uchkAllowFilter_CheckedChanged);
             // 
             // uchkAllowFilter
             // 

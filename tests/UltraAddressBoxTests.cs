@@ -175,6 +175,26 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended.Tests
         }
 
         [Fact]
+        public void ThePinBoxFollowsInputTypePINAndStaysUpperCase()
+        {
+            UltraAddressBox box = new UltraAddressBox();
+            Ui.Host(box);
+            TextBox pin = Ui.Find<TextBox>(box, "txtPinCode");
+            Type(pin, "kl 1");
+            Assert.Equal("KL 1", pin.Text);
+
+            pin.Text = "";
+            box.InputTypePIN = TextBoxInputType.Alpha;
+            Type(pin, "68A001");
+            Assert.Equal("A", pin.Text);
+
+            pin.Text = "";
+            box.InputTypePIN = TextBoxInputType.Alphaspecial;
+            Type(pin, "40!3,1");
+            Assert.Equal("4031", pin.Text);
+        }
+
+        [Fact]
         public void ShowLocationShowsTheLocationListWhoseChoiceRaisesLocationChanged()
         {
             UltraAddressBox box = AddressBox();

@@ -138,10 +138,31 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended.Tests
         }
 
         [Fact]
-        public void CancelLeavesTheCallersChildTableUntouched()
+        public void UntickingAChildUnderShowOnlySelectedUnticksItsOwnParent()
+        {
+            UltraDataFilter filter = Filter(Regions(), Cities());
+            Ui.Host(filter);
+
+            InDialog(filter, dialog =>
+            {
+                UltraGrid parents = Ui.Find<UltraGrid>(dialog, "grdParent");
+                UltraGrid children = Ui.Find<UltraGrid>(dialog, "grdChild");
+                Ui.Click(parents, 1, "Select");
+                Ui.Find<CheckBox>(dialog, "chkShowSelected").Checked = true;
+                Ui.Click(children, 0, "Select");
+                Assert.Equal(false, parents.Rows[1].Cells["Select"].Value);
+            });
+        }
+
+        [Fact]
+        public void CancelLeavesTheCallersChildTableAndTheBoxUntouched()
         {
             DataTable cities = Cities();
             UltraDataFilter filter = Filter(Regions(), cities);
+            cities.Rows[2]["Select"] = true;
+            filter.ResolveData();
+            int changes = 0;
+            filter.DataChanged += (s, e) => changes++;
             Ui.Host(filter);
 
             InDialog(filter, dialog =>
@@ -151,7 +172,9 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended.Tests
             });
 
             Assert.Same(cities, filter.ChildSource.DataSource);
-            Assert.Empty(cities.Select("Select = true"));
+            Assert.Single(cities.Select("Select = true"));
+            Assert.Equal("Chennai, ...", Ui.Find<TextBox>(filter, "txtDisplay").Text);
+            Assert.Equal(0, changes);
         }
 
         [Fact]

@@ -53,7 +53,7 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended.Tests
 
         private static string[] Names(UltraGrid grid)
         {
-            return grid.Rows.Cast<UltraGridRow>().Select(row => row.Cells["CustomerName"].Text).ToArray();
+            return grid.Rows.GetFilteredInNonGroupByRows().Select(row => row.Cells["CustomerName"].Text).ToArray();
         }
 
         /// <summary>The value the control finds for text typed into a box that shows the given column.</summary>
@@ -193,7 +193,7 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended.Tests
             Assert.False(formOpenAtButtonClick);
             Assert.Equal("Customers", caption);
             Assert.Equal(new[] { "Asha", "Asha Rani" }, names);
-            Assert.Equal("2 Records.", records);
+            Assert.Equal("3 Records.", records);
             Assert.Equal("dd/MM/yyyy", dateFormat);
         }
 

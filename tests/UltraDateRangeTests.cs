@@ -73,7 +73,7 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended.Tests
         }
 
         [Fact]
-        public void ValidationRefusesAStartAfterTheEndAndAHalfEmptyRange()
+        public void ValidationRefusesAStartAfterTheEnd()
         {
             UltraDateRange range = new UltraDateRange();
             Ui.Host(range);
@@ -87,9 +87,39 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended.Tests
             range.EndDateValue = March31;
             Assert.True(range.ValidateDateRange());
             Assert.False(ValidatingCancelled(range));
+        }
 
-            TypeDate(range, "dtpTo", "");
-            Assert.False(range.ValidateDateRange());
+        [Fact]
+        public void TabLeavesARangeOpenAtEitherEnd()
+        {
+            UltraDateRange range = new UltraDateRange();
+            TextBox next = new TextBox();
+            Form host = Ui.Host(range);
+            host.Controls.Add(next);
+            next.Top = 100;
+            host.Activate();
+
+            TypeDate(range, "dtpFrom", "01/04/2010");
+            Assert.True(range.ValidateDateRange());
+            Assert.True(TabLeaves(range, next));
+
+            TypeDate(range, "dtpFrom", "");
+            TypeDate(range, "dtpTo", "31/03/2011");
+            Assert.True(range.ValidateDateRange());
+            Assert.True(TabLeaves(range, next));
+
+            TypeDate(range, "dtpFrom", "01/04/2012");
+            Assert.False(TabLeaves(range, next));
+        }
+
+        /// <summary>Puts the focus in the start date and presses Tab until it leaves the control or stays.</summary>
+        private static bool TabLeaves(UltraDateRange range, Control next)
+        {
+            Ui.Find<UltraDateTimeEditor>(range, "dtpFrom").Focus();
+            Assert.True(range.ContainsFocus);
+            range.FindForm().SelectNextControl(range, true, true, true, true);
+            Application.DoEvents();
+            return next.Focused;
         }
 
         [Fact]

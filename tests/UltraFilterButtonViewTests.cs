@@ -140,8 +140,9 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended.Tests
             });
         }
 
+        /// <summary>The selected grid's filter hides rows from view only, so OK keeps every chosen row in its order.</summary>
         [Fact]
-        public void UpAndDownReorderTheSelectedRowsAndOkKeepsThatOrder()
+        public void UpAndDownReorderTheSelectedRowsAndOkKeepsThatOrderWhateverTheSelectedGridsFilterShows()
         {
             UltraFilterButtonView view = View(Funds());
             view.ShowUpDownButton = true;
@@ -159,6 +160,10 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended.Tests
                 Ui.Click(selected, 2, "FundName");
                 Ui.Press(dialog, "uBtnMoveDown");
                 Assert.Equal(new[] { "Balanced", "Growth", "O'Neil", "Income" }, Names(selected));
+                Ui.Find<CheckBox>(dialog, "uchkAllowFilterChild").Checked = true;
+                Assert.Equal(new[] { "Balanced", "Growth", "O'Neil", "Income" }, Names(selected));
+                FilterRowBox(selected, 1).Text = "n";
+                Assert.Equal(new[] { "Balanced", "O'Neil", "Income" }, Names(selected));
                 Ui.Press(dialog, "btnOk");
             });
 
@@ -232,20 +237,21 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended.Tests
         }
 
         [Fact]
-        public void TheClearButtonOfStyle2ResetsEveryChoice()
+        public void TheClearButtonOfStyle2ResetsEveryChoiceMadeWithUpAndDown()
         {
             DataTable funds = Funds();
             UltraFilterButtonView view = View(funds);
+            view.ShowUpDownButton = true;
             Assert.False(Ui.Find<Button>(view, "btnClearFilter").Visible);
             view.Style = UltraFilterButtonView.ControlStyle.Style2;
             Assert.True(Ui.Find<Button>(view, "btnClearFilter").Visible);
             InDialog(view, dialog =>
             {
-                Ui.Click(Ui.Find<UltraGrid>(dialog, "ugAvailable"), 0, "FundName");
-                Ui.Press(dialog, "uBtnMoveSelected");
+                Ui.DoubleClick(Ui.Find<UltraGrid>(dialog, "ugAvailable"), 2, "FundName");
+                Ui.DoubleClick(Ui.Find<UltraGrid>(dialog, "ugAvailable"), 0, "FundName");
                 Ui.Press(dialog, "btnOk");
             });
-            Assert.Equal("Growth", Text(view, "txtDisplay"));
+            Assert.Equal("Growth, Balanced", Text(view, "txtDisplay"));
             int changes = 0;
             view.DataChanged += (s, e) => changes++;
 
@@ -277,14 +283,10 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended.Tests
             Assert.Equal("", view.GetFilteredString("FundID"));
         }
 
+        /// <summary>The names the grid shows, in display order.</summary>
         private static string[] Names(UltraGrid grid)
         {
-            string[] names = new string[grid.Rows.Count];
-            for (int i = 0; i < names.Length; i++)
-            {
-                names[i] = (string)grid.Rows[i].Cells["FundName"].Value;
-            }
-            return names;
+            return Array.ConvertAll(grid.Rows.GetFilteredInNonGroupByRows(), row => (string)row.Cells["FundName"].Value);
         }
 
         /// <summary>The box of the grid's filter row over the given shown column.</summary>

@@ -19,6 +19,17 @@ namespace Infragistics.Win.UltraWinEditors
 
         public bool ShowOverflowIndicator { get; set; }
 
+        /// <summary>The casing applies to text set in code too, as in a Windows edit box.</summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                base.Text = value == null || CharacterCasing == CharacterCasing.Normal ? value
+                    : CharacterCasing == CharacterCasing.Upper ? value.ToUpper() : value.ToLower();
+            }
+        }
+
         public void BeginInit() { }
 
         public void EndInit() { }

@@ -326,7 +326,7 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 width += column.Width;
             }
-            AutoScrollMinSize = new Size(width, RowsTop + rows.Count * RowHeight);
+            AutoScrollMinSize = new Size(width, RowsTop + rows.Shown().Count * RowHeight);
             Invalidate();
         }
 
@@ -505,7 +505,7 @@ namespace Infragistics.Win.UltraWinGrid
         }
     }
 
-    /// <summary>The rows that pass the column filters, in display order.</summary>
+    /// <summary>All the band's rows in display order, the filtered-out ones included.</summary>
     public class RowsCollection : IEnumerable
     {
         private readonly UltraGrid grid;
@@ -517,12 +517,12 @@ namespace Infragistics.Win.UltraWinGrid
 
         public UltraGridRow this[int index]
         {
-            get { return Shown()[index]; }
+            get { return grid.AllRows[index]; }
         }
 
         public int Count
         {
-            get { return Shown().Count; }
+            get { return grid.AllRows.Count; }
         }
 
         /// <summary>The first row in view, or a row with ListIndex -1 when none is.</summary>
@@ -538,7 +538,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         public IEnumerator GetEnumerator()
         {
-            return Shown().GetEnumerator();
+            return grid.AllRows.GetEnumerator();
         }
 
         public UltraGridRow[] GetFilteredInNonGroupByRows()
@@ -559,10 +559,9 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>Moves a row to another place in the display order; the list is not changed.</summary>
         public void Move(UltraGridRow row, int index, bool updateScrollPosition)
         {
-            List<UltraGridRow> order = Shown();
+            List<UltraGridRow> order = new List<UltraGridRow>(grid.AllRows);
             order.Remove(row);
             order.Insert(Math.Min(index, order.Count), row);
-            order.AddRange(grid.AllRows.FindAll(r => !order.Contains(r)));
             grid.SetDisplayOrder(order);
         }
 
@@ -594,10 +593,10 @@ namespace Infragistics.Win.UltraWinGrid
 
         public int ListIndex { get; internal set; }
 
-        /// <summary>The row's place in the grid's Rows, -1 when it is filtered out.</summary>
+        /// <summary>The row's place in the grid's Rows, filtered out or not.</summary>
         public int Index
         {
-            get { return grid.Rows.Shown().IndexOf(this); }
+            get { return grid.AllRows.IndexOf(this); }
         }
 
         public CellsCollection Cells
