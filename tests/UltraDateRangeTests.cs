@@ -97,7 +97,6 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended.Tests
             Form host = Ui.Host(range);
             host.Controls.Add(next);
             next.Top = 100;
-            host.Activate();
 
             TypeDate(range, "dtpFrom", "01/04/2010");
             Assert.True(range.ValidateDateRange());
@@ -112,7 +111,7 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended.Tests
             Assert.False(TabLeaves(range, next));
         }
 
-        /// <summary>Puts the focus in the start date and presses Tab until it leaves the control or stays.</summary>
+        /// <summary>Puts the focus in the start date, tabs past the control as Tab does, and tells whether the focus left it.</summary>
         private static bool TabLeaves(UltraDateRange range, Control next)
         {
             Ui.Find<UltraDateTimeEditor>(range, "dtpFrom").Focus();
