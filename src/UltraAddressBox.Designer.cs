@@ -68,6 +68,7 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
         #region Constants
         private const short DEFAULT_MAX_LENGTH_ADDRESS = 40;
         private const short DEFAULT_MAX_LENGTH_CITY = 25;
+        private const short DEFAULT_MAX_LENGTH_STATE_OTHERS = 25;
         private const short DEFAULT_MAX_LENGTH_PIN = 6;
 
         private const string MAX_LENGHTH_DESCRIPTION = "Specifies the maximum number of characters that can be entered into the edit control.";
@@ -79,7 +80,7 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
 
         private const int COUNTRY_ID_INDIA =1;
 
-        private const string ADDRESS_BOX_TEXT = "ultraAddressBox";
+        private const string ADDRESS_BOX_TEXT = "";
         #endregion
 
         #region Construction
@@ -206,7 +207,7 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
 
         [Browsable(true)]
         [Category(CUSTOM_CATEGORY)]
-        [DefaultValue(DEFAULT_MAX_LENGTH_ADDRESS)]
+        [DefaultValue(DEFAULT_MAX_LENGTH_STATE_OTHERS)]
         [Description(MAX_LENGHTH_DESCRIPTION)]
         public short MaxLengthStateOthers
         {
@@ -659,7 +660,7 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
             string keyTextBefor = txtUltra.Text.Substring(0, keyCharPoint).Trim();
             string keyChar = null;
 
-            if ((keyCharPoint == 0 || keyTextBefor.EndsWith(".")) || keyText.Length == 0)
+            if (keyText.Length < txtUltra.MaxLength && ((keyCharPoint == 0 || keyTextBefor.EndsWith(".")) || keyText.Length == 0))
             {
                 keyChar = ToUpper(e.KeyChar);
                 if (!e.KeyChar.ToString().Equals(keyChar))

@@ -238,6 +238,10 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
 				{
 					components.Dispose();
 				}
+				if (filterForm != null)
+				{
+					filterForm.Dispose();
+				}
 			}
 			base.Dispose( disposing );
 		}
@@ -322,6 +326,7 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
 			StringBuilder stringDisplayBuilder = null;
 			string clause;
 			int displayLength = 0;
+			int shown = 0;
 			string displayText = null;			
 
 			try
@@ -341,6 +346,7 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
 					// Loop through the Rows for displaying the text
 					foreach(DataRowView childRow in childView)
 					{
+						shown++;
 						// Each entry carries its trailing ", ", and the running length counts it.
 						// With MaxLength 50 and names of 5 characters, each entry adds 7, so the
 						// loop stops after the 8th row at 56 characters.
@@ -365,11 +371,15 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
 					displayText = stringDisplayBuilder.ToString();
 
 					// The Display Text
-					if (displayText.Length > 0)
+					if (shown < childView.Count)
 					{
-						// The ellipsis is added whenever at least one row is ticked, even when
-						// every ticked row fitted. The text always ends in ", ..." in that case.
+						// The ellipsis is added only when ticked rows were cut off. When every
+						// ticked row fitted, the last ", " is dropped instead.
 						displayText = displayText + "...";
+					}
+					else if (displayText.Length > 0)
+					{
+						displayText = displayText.Substring(0, displayText.Length - 2);
 					}
 				}
 			}

@@ -130,8 +130,8 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
 			} 
 			set
 			{
-				// The value is matched against ValueMember. A null value, or a source without a
-				// table, clears the control.
+				// The value is matched against ValueMember. A null value, a value with no row, or a
+				// source without a table, clears the control.
 				searchValue = value;
 
 				// Resolve the Data in the Control
@@ -264,8 +264,8 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
 			bool isResolved = false;
 			bool isReset = false;
 
-			// When a table exists but no row matches, nothing is cleared here. The earlier text
-			// and value stay and false is returned.
+			// When a table exists but no row matches, the control is cleared and false is
+			// returned, so no earlier text or row stays beside the new value.
 			if(lookupSource != null && searchValue != null)
 			{
 				// Check if the Route source is not null
@@ -273,6 +273,7 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
 				{
 					// Resolve the DataSource
 					isResolved = ResolveData(lookupSource.ValueMember, searchValue);
+					isReset = !isResolved;
 				}
 				else
 				{
@@ -413,8 +414,8 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
 			}
 			
 			// Typed text is matched against DisplayMember with an exact match, not a partial one.
-			// A miss clears what the user typed.
-			if(this.ResolveData(lookupSource.DisplayMember, txtSearch.Text))
+			// A miss, or no lookup source, clears what the user typed.
+			if(lookupSource != null && this.ResolveData(lookupSource.DisplayMember, txtSearch.Text))
 			{
 				isDataFound = true;
 			}
@@ -446,7 +447,7 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
 					filterClause = " = '" + valueToSearch.Replace("'", "''") + "'";										
 					break;
 				case "System.DateTime":		
-					filterClause = Convert.ToDateTime(valueToSearch).ToString("dd/MMM/yyyy");
+					filterClause = Convert.ToDateTime(valueToSearch).ToString("dd/MMM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
 					// A date matches the whole calendar day. For a date of 5 March 2020 the clause
 					// is [Col] >= #05/Mar/2020 00:00:00.000# AND [Col] <= #05/Mar/2020
 					// 23:59:59.998#. The time part of the search value is ignored.
@@ -470,9 +471,9 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
 					break;
 
 				default:
-					// Other types insert the raw text unquoted. For a number column, 42 gives [Id]
-					// = 42.
-					filterClause = " = " + valueToSearch;					
+					// Other types insert the value unquoted, in the invariant culture. For a number
+					// column, 42 gives [Id] = 42 and 1.5 gives [Id] = 1.5.
+					filterClause = " = " + Convert.ToString(searchValue, System.Globalization.CultureInfo.InvariantCulture);					
 					break;
 			}
 				
@@ -605,6 +606,10 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
 				if (components != null) 
 				{
 					components.Dispose();
+				}
+				if (lookupForm != null)
+				{
+					lookupForm.Dispose();
 				}
 			}
 			base.Dispose( disposing );

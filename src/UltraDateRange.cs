@@ -79,9 +79,10 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
             get { return displayStyle; }
             set
             {
-                // The field is stored before the layout call, because SetDateRangeText and the
-                // resize handler read displayStyle.
+                // The field is stored before the text and layout calls, because SetDateRangeText
+                // and the resize handler read displayStyle.
                 displayStyle = value;
+                SetDateRangeText(msText);
                 SetDisplayStyle(displayStyle);
             }
         }
@@ -205,7 +206,7 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
         [Browsable(true)]
         [Category(CUSTOM_CATEGORY)]
         [Description("The text contained in the control.")]
-        [DefaultValue("Date Range")]
+        [DefaultValue("")]
         public string DateRangeText
         {
             get { return msText; }

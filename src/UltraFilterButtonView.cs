@@ -448,9 +448,9 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
 				qouteSuffix = "'";
 			}
 
-			// Rows count as chosen when the "Select" column equals 1. The table must therefore
-			// have that column, and it must hold numbers or booleans.
-			DataRow[] filterRows = filterDataSource.Select("Select = 1");
+			// Rows count as chosen when the "Select" column is true. The table must therefore
+			// have that column, and it must hold booleans.
+			DataRow[] filterRows = filterDataSource.Select("Select = true");
 
 			if (filterRows.Length == 0) 
 			{
@@ -500,9 +500,9 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
 				qouteSuffix = "'";
 			}
 
-			// Mirror of the chosen list: rows whose "Select" column equals 0, with the same
+			// Mirror of the chosen list: rows whose "Select" column is false, with the same
 			// quoting and the same empty-string cases.
-			DataRow[] filterRows = filterDataSource.Select("Select = 0");
+			DataRow[] filterRows = filterDataSource.Select("Select = false");
 
 			if (filterRows.Length == 0) 
 			{
@@ -583,7 +583,7 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
 		///</summary>
 		private int selectedGridWidth = 200;
 
-		private int gridHeight = 260;
+		private int gridHeight = 256;
 
 		/// <summary>
 		/// Options for layout of the control.
@@ -614,6 +614,10 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
 				if (components != null)
 				{
 					components.Dispose();
+				}
+				if (ultraFilterButtonViewForm != null)
+				{
+					ultraFilterButtonViewForm.Dispose();
 				}
 			}
 			base.Dispose(disposing);
@@ -787,20 +791,25 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
 		/// </summary>
 		private void ResetSelectedData() 
 		{
+			// Without a table there are no flags to reset.
+			if (filterDataSource == null)
+			{
+				return;
+			}
 			try 
 			{
-				DataRow[] selectedRows =  filterDataSource.Select("Select = 1");
+				DataRow[] selectedRows =  filterDataSource.Select("Select = true");
 
 				foreach (DataRow currentRow in selectedRows)
 				{
-					// Only rows flagged 1 are touched. Setting the flag to 0 keeps them visible to
-					// GetNonFilteredString.
+					// Only chosen rows are touched. Setting the flag to 0 (false) keeps them visible
+					// to GetNonFilteredString.
 					currentRow[SELECT_COLUMN] = 0;
 				}
 			} 
-			catch (Exception ex) 
+			catch (Exception) 
 			{
-				throw ex;
+				throw;
 			}
 			
 			selectedGridView = new DataView(filterDataSource, SELECT_COLUMN + " = true", "", DataViewRowState.CurrentRows);
@@ -834,7 +843,7 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
 			DataView dvSelectedGrid = new DataView(filterDataSource, gridFilter, "",DataViewRowState.CurrentRows);
 			
 			int idx = 0;
-			int currentLength = dvSelectedGrid.Count;
+			int currentLength = 0;
 			int idxlimit = dvSelectedGrid.Count;
 
 			foreach (DataRowView dataRow in dvSelectedGrid) 
@@ -896,9 +905,11 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
 			int totalRecords = 0;
 			int totalSelected = 0;
 
-			// filterDataSource must be set before this runs, because the row count is read without
-			// a null check.
-			totalRecords = filterDataSource.Rows.Count;
+			// Without a table there are no records, so the "All" text is shown.
+			if (filterDataSource != null)
+			{
+				totalRecords = filterDataSource.Rows.Count;
+			}
 				
 			if (selectedGridView != null) 
 			{

@@ -260,8 +260,10 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
             // Reset on every load so a reused form does not report an earlier OK.
             isCanceled = true;
 
-            // The OK and Cancel handlers are wired here rather than in the designer. They are
-            // added on each Load.
+            // The OK and Cancel handlers are wired here rather than in the designer. A reused form
+            // loads again, so the earlier wiring is removed first and each runs once per click.
+            this.btnOk.Click -= new EventHandler(btnOk_Click);
+            this.btnCancel.Click -= new EventHandler(btnCancel_Click);
             this.btnOk.Click += new EventHandler(btnOk_Click);
             this.btnCancel.Click += new EventHandler(btnCancel_Click);
         }
@@ -314,18 +316,18 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
             {
                 return w_DisplayText;
             }
-            // The count starts at the number of selected rows, so each row adds one extra to the
-            // running length.
-            int w_Length = selectedGridView.Count;
+            int w_Length = 0;
+            int w_Shown = 0;
             foreach (DataRowView drView in selectedGridView)
             {
+                w_Shown++;
                 //Add comma and space after each value, so that they will be readable in the filter control display as comma separated values as per user requirement
                 string w_Value = Convert.ToString(drView[displayMember]) + ", ";
                 w_Length += w_Value.Length;
                 w_StrBuilder.Append(w_Value);
                 // Stops after the value that reaches the limit, so the text can run past
-                // displayTextMaxLength. For example, with a limit of 20 and values Alpha, Beta,
-                // Gamma: 3 + 7 = 10, + 6 = 16, + 7 = 23, which stops the loop. The result is
+                // displayTextMaxLength. For example, with a limit of 15 and values Alpha, Beta,
+                // Gamma, Delta: 7, + 6 = 13, + 7 = 20, which stops the loop. The result is
                 // "Alpha, Beta, Gamma, ...".
                 if (w_Length >= displayTextMaxLength)
                 {
@@ -334,10 +336,14 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
                 }
             }
             w_DisplayText = w_StrBuilder.ToString();
-            if (w_DisplayText.Length > 0)
+            if (w_Shown < selectedGridView.Count)
             {
-                // "..." is added whenever there is any text, even if nothing was cut off.
+                // "..." is added only when values were cut off; otherwise the last ", " goes.
                 w_DisplayText += "...";
+            }
+            else if (w_DisplayText.Length > 0)
+            {
+                w_DisplayText = w_DisplayText.Substring(0, w_DisplayText.Length - 2);
             }
 
             return w_DisplayText;

@@ -142,8 +142,10 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
             // where Select is false or DBNull are left out.
             DataView dataViewSelect = new DataView(this.childNewData, filter, "", DataViewRowState.CurrentRows);
 
+            int shown = 0;
             foreach (DataRowView dataRowView in dataViewSelect)
             {
+                shown++;
                 string strTemp = Convert.ToString(dataRowView[this.displayMember]) + ", ";
                 currSize += strTemp.Length;
                 strBuilder.Append(strTemp);
@@ -160,11 +162,15 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
             }
 
             string str = strBuilder.ToString();
-            // "..." is added whenever anything was selected, even when every item fitted. With no
-            // selection the result is an empty string.
-            if (str.Length > 0)
+            // "..." is added only when items were cut off; when every item fitted, the last ", "
+            // goes. With no selection the result is an empty string.
+            if (shown < dataViewSelect.Count)
             {
                 str += "...";
+            }
+            else if (str.Length > 0)
+            {
+                str = str.Substring(0, str.Length - 2);
             }
 
             return str;
@@ -256,10 +262,14 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
                 case "Int32":
                 case "Int64":
                 case "Byte":
-                    refKeyValue = Convert.ToString(parentKeyValue);
+                case "Decimal":
+                    refKeyValue = Convert.ToString(parentKeyValue, System.Globalization.CultureInfo.InvariantCulture);
                     break;
 
-                default: break;
+                default:
+                    // Other types, such as Guid, are written as a quoted literal.
+                    refKeyValue = "'" + Convert.ToString(parentKeyValue) + "'";
+                    break;
             }
 
             QRY = QRY + refKeyValue;
@@ -282,15 +292,16 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
                 // have no Select column for SetGridFormat to size.
                 FormatParentData();
                 isParentVisible = true;
-                this.grdParent.DataSource = this.parentSource.DataSource;
+                // The grid edits a copy, so Cancel leaves the caller's table untouched. Only OK
+                // puts the copy back into ParentSource.DataSource.
+                this.parentData = this.parentSource.DataSource.Copy();
+                this.grdParent.DataSource = this.parentData;
                 // Bands[0] is only populated after DataSource is assigned, so this call has to
                 // come after the binding.
                 SetGridFormat(this.grdParent, this.parentSource);
                 this.lblParentCaption.Text = parentSource.Caption;
 
-                this.parentData = this.parentSource.DataSource;
-                // The handler is attached to the caller's own table and is not detached in this
-                // class.
+                // The handler is attached to the form's own copy, so it goes with that copy.
                 this.parentData.ColumnChanged += new DataColumnChangeEventHandler(DataTable_ColumnChanged);
             }
 
@@ -755,8 +766,8 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
                         // The grid row index is used directly as the DataTable row index, which
                         // holds only while the grid shows the table's rows in their original
                         // order.
-                        currentValue = !(bool)this.GetActiveColumnValue(this.parentSource.DataSource, grid.ActiveRow.Index, columnKey);
-                        this.SetActiveColumnValue(this.parentSource.DataSource, grid.ActiveRow.Index, columnKey, currentValue);
+                        currentValue = !(bool)this.GetActiveColumnValue(this.parentData, grid.ActiveRow.Index, columnKey);
+                        this.SetActiveColumnValue(this.parentData, grid.ActiveRow.Index, columnKey, currentValue);
                     }
                     else
                     {
@@ -775,16 +786,15 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
 
                     foreach (UltraGridRow dataRow in this.grdParent.Rows)
                     {
-                        // Keys are compared as Int32, so both reference key columns must hold
-                        // values that convert to integers.
-                        if (Convert.ToInt32(dataRow.Cells[parentRefKeyColumn].Value) == Convert.ToInt32(childRefKeySelectedValue))
+                        // Keys are compared as text, so number and string keys both match.
+                        if (Convert.ToString(dataRow.Cells[parentRefKeyColumn].Value) == Convert.ToString(childRefKeySelectedValue))
                         {
                             currentValue = !(bool) headerRow.Cells[columnKey].Value;
                             // Unticking a child also unticks its parent. Ticking a child never
                             // ticks the parent.
                             if (!currentValue)
                             {
-                                this.SetActiveColumnValue(this.parentSource.DataSource, dataRow.Index, columnKey,
+                                this.SetActiveColumnValue(this.parentData, dataRow.Index, columnKey,
                                                           currentValue);
                             }
                         }
@@ -834,9 +844,13 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
         //event raised when user click on the Ok button
         private void btnOk_Click(object sender, EventArgs e)
         {
-            // The edited copy replaces the caller's table before the summary text is built from
-            // it.
+            // The edited copies replace the caller's tables before the summary text is built
+            // from them.
             childSource.DataSource = this.childNewData;
+            if (parentSource != null)
+            {
+                parentSource.DataSource = this.parentData;
+            }
             this.displayText = GetDisplayText();
             this.DialogResult = DialogResult.OK;
             CloseForm();

@@ -128,7 +128,7 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
         [System.ComponentModel.Browsable(true)]
         [System.ComponentModel.Category(CUSTOM_CATEGORY)]
         [System.ComponentModel.Description("Sets the up & Down button Visible On/Off")]
-        [System.ComponentModel.DefaultValue(true)]
+        [System.ComponentModel.DefaultValue(false)]
         public bool ShowUpDownButton
         {
             get
@@ -287,7 +287,7 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
                 // Rows already marked in the Select column are counted from the whole source
                 // table, not from the visible grid, so a filter never lets the cap be bypassed.
                 // With MaxSelected = 5 and 5 rows already true, the sixth move is refused.
-                if (filterDataSource.Select(SELECT_COLUMN + " = 1").Length >= maxSelected)
+                if (filterDataSource.Select(SELECT_COLUMN + " = true").Length >= maxSelected)
                 {
                     UltraMessageBox.Show("You cannot select more than " + maxSelected + " records.", applicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     // Returning false tells looping callers to stop, so a batch move ends at the
@@ -316,9 +316,9 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
 
         private void MakeFirstVisibleRowActiveForAvailble()
         {
-            // Guards against a first visible row that has no backing list row, such as an empty
-            // grid, before it is looked up by list index.
-            if (ugAvailable.Rows.FirstVisibleCardRow.ListIndex < 0) { return; }
+            // Guards against an empty grid, which has no first visible row or one with no backing
+            // list row, before it is looked up by list index.
+            if (ugAvailable.Rows.FirstVisibleCardRow == null || ugAvailable.Rows.FirstVisibleCardRow.ListIndex < 0) { return; }
 
             this.ugAvailable.ActiveRow = this.ugAvailable.Rows.GetRowWithListIndex(this.ugAvailable.Rows.FirstVisibleCardRow.ListIndex);
             this.ugAvailable.Rows.GetRowWithListIndex(this.ugAvailable.Rows.FirstVisibleCardRow.ListIndex).Selected = true;
@@ -326,7 +326,7 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
 
         private void MakeFirstVisibleRowActiveForSelected()
         {
-            if (ugSelected.Rows.FirstVisibleCardRow.ListIndex < 0) { return; }
+            if (ugSelected.Rows.FirstVisibleCardRow == null || ugSelected.Rows.FirstVisibleCardRow.ListIndex < 0) { return; }
 
             this.ugSelected.ActiveRow = this.ugSelected.Rows.GetRowWithListIndex(this.ugSelected.Rows.FirstVisibleCardRow.ListIndex);
             this.ugSelected.Rows.GetRowWithListIndex(this.ugSelected.Rows.FirstVisibleCardRow.ListIndex).Selected = true;
@@ -1157,7 +1157,7 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
                 // shown once before returning.
                 if (IsSelect && maxSelected > 0)
                 {
-                    if (filterDataSource.Select(SELECT_COLUMN + " = 1").Length >= maxSelected)
+                    if (filterDataSource.Select(SELECT_COLUMN + " = true").Length >= maxSelected)
                     {
                         // This message box uses no caption, unlike the one in
                         // MoveFromAvailableToSelected, which takes its title from the AppName
@@ -1241,7 +1241,7 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
                 DeselectAllRowsofSelectedGrid();
                 if (this.ugSelected.Rows.GetFilteredInNonGroupByRows().Length != 0)
                 {
-                    EnableMoveButtons();
+                    EnableRemoveButtons();
                     MakeFirstVisibleRowActiveForSelected();
                 }
             }
@@ -1255,11 +1255,11 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
             if (this.ugSelected.Rows.GetFilteredInNonGroupByRows().Length != 0)
             {
                 MakeFirstVisibleRowActiveForSelected();
-                EnableMoveButtons();
+                EnableRemoveButtons();
             }
             else
             {
-                DisableMoveButtons();
+                DisableRemoveButtons();
             }
         }
     }

@@ -18,7 +18,7 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
 		private string displayText = null;
 		private string lookupText = null;
 		private object searchValue = null;
-		private StringBuilder filterClause = null;
+		private StringBuilder filterClause = new StringBuilder();
 		private DataRow rowSelected = null;
 
         private const string COLUMN_DISPLAY_MEMBER = "DisplayMember";
@@ -96,7 +96,7 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
 		#region Private Methods
 		
         /// <summary>
-        /// Does nothing when LookupSource is null, leaving the grid unbound and filterClause unset.
+        /// Does nothing when LookupSource is null, leaving the grid unbound and filterClause empty.
         /// </summary>
         private void SetLookupData()
 		{
@@ -135,8 +135,8 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
                 // detail update once per attachment.
                 grdLookup.AfterRowActivate += new EventHandler(grdLookup_AfterRowActivate);
             }
-            // The count is taken after the StartsWith filter is added.
-            lblRecords.Text = grdLookup.Rows.Count + " Records.";
+            // The count is taken after the StartsWith filter is added, of the rows it lets through.
+            lblRecords.Text = grdLookup.Rows.GetFilteredInNonGroupByRows().Length + " Records.";
 		}
 
         private void grdLookup_AfterRowActivate(object sender, EventArgs e)
@@ -252,8 +252,7 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
 
 		private void UltraLookupForm_Closed(object sender, EventArgs e)
 		{
-			// Runs on every close, so filterClause must have been created by a load with a
-			// non-null LookupSource first.
+			// Runs on every close, also after a load without a LookupSource.
 			filterClause.Length = 0;
 		}
 		#endregion Form Events

@@ -58,8 +58,9 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended.Tests
                 Ui.Press(dialog, "btnOk");
             });
 
-            Assert.Equal("Delhi, Agra, ...", Ui.Find<TextBox>(filter, "txtDisplay").Text);
+            Assert.Equal("Delhi, Agra", Ui.Find<TextBox>(filter, "txtDisplay").Text);
             Assert.Equal(1, changes);
+            Assert.Equal(true, filter.ParentSource.DataSource.Rows[0]["Select"]);
             Assert.NotSame(cities, filter.ChildSource.DataSource);
             Assert.Equal(new object[] { true, true, false, false }, Array.ConvertAll(filter.ChildSource.DataSource.Select("", ""), r => r["Select"]));
         }
@@ -155,10 +156,11 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended.Tests
         }
 
         [Fact]
-        public void CancelLeavesTheCallersChildTableAndTheBoxUntouched()
+        public void CancelLeavesTheCallersTablesAndTheBoxUntouched()
         {
             DataTable cities = Cities();
-            UltraDataFilter filter = Filter(Regions(), cities);
+            DataTable regions = Regions();
+            UltraDataFilter filter = Filter(regions, cities);
             cities.Rows[2]["Select"] = true;
             filter.ResolveData();
             int changes = 0;
@@ -173,19 +175,21 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended.Tests
 
             Assert.Same(cities, filter.ChildSource.DataSource);
             Assert.Single(cities.Select("Select = true"));
-            Assert.Equal("Chennai, ...", Ui.Find<TextBox>(filter, "txtDisplay").Text);
+            Assert.Same(regions, filter.ParentSource.DataSource);
+            Assert.Equal(false, regions.Rows[0]["Select"]);
+            Assert.Equal("Chennai", Ui.Find<TextBox>(filter, "txtDisplay").Text);
             Assert.Equal(0, changes);
         }
 
         [Fact]
-        public void ResolveDataListsTheTickedChildrenCutAfterMaxLength()
+        public void ResolveDataListsTheTickedChildrenAndMarksACutAfterMaxLength()
         {
             DataTable cities = Cities();
             UltraDataFilter filter = Filter(null, cities);
             filter.MaxLength = 10;
             cities.Rows[0]["Select"] = true;
             filter.ResolveData();
-            Assert.Equal("Delhi, ...", Ui.Find<TextBox>(filter, "txtDisplay").Text);
+            Assert.Equal("Delhi", Ui.Find<TextBox>(filter, "txtDisplay").Text);
 
             foreach (DataRow row in cities.Rows)
             {

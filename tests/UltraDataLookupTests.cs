@@ -92,7 +92,7 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended.Tests
         }
 
         [Fact]
-        public void LeavingTheBoxTakesTheRowMatchedExactlyAndReadingAMissClearsBoxAndValue()
+        public void LeavingTheBoxTakesTheRowMatchedExactlyAndReadingAMissOrTextWithoutASourceClearsBoxAndValue()
         {
             UltraDataLookup lookup = new UltraDataLookup();
             lookup.LookupSource = Source();
@@ -118,6 +118,11 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended.Tests
             Assert.Null(lookup.Value);
             Assert.Null(lookup.SelectedRow);
             Assert.False(lookup.IsValid);
+
+            lookup.LookupSource = null;
+            box.Text = "Asha";
+            Assert.Null(lookup.Value);
+            Assert.Equal("", box.Text);
         }
 
         [Fact]
@@ -128,6 +133,17 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended.Tests
             Assert.Equal("O'Neil", boxText);
             Assert.Equal(2, Match("Code", "7", out boxText));
             Assert.Equal(1, Match("Born", "2020-03-05 09:00", out boxText));
+
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("fr-FR");
+            try
+            {
+                Assert.Equal(1, Match("Born", "05/03/2020", out boxText));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]
@@ -141,7 +157,7 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended.Tests
         }
 
         [Fact]
-        public void SettingValueShowsTheRowWithThatValueAndNullOrClearTextEmptiesTheControl()
+        public void SettingValueShowsTheRowWithThatValueAndNullNoMatchOrClearTextEmptiesTheControl()
         {
             UltraDataLookup lookup = Lookup(Source());
 
@@ -151,6 +167,13 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended.Tests
             Assert.True(lookup.IsValid);
             Assert.Equal("Bala", lookup.SelectedRow["CustomerName"]);
 
+            lookup.Value = 99;
+
+            Assert.Equal("", Box(lookup).Text);
+            Assert.Null(lookup.SelectedRow);
+            Assert.Null(lookup.Value);
+
+            lookup.Value = 3;
             lookup.Value = null;
 
             Assert.Equal("", Box(lookup).Text);
@@ -193,7 +216,7 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended.Tests
             Assert.False(formOpenAtButtonClick);
             Assert.Equal("Customers", caption);
             Assert.Equal(new[] { "Asha", "Asha Rani" }, names);
-            Assert.Equal("3 Records.", records);
+            Assert.Equal("2 Records.", records);
             Assert.Equal("dd/MM/yyyy", dateFormat);
         }
 

@@ -183,7 +183,7 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended.Tests
         }
 
         [Fact]
-        public void TheBoxShowsAllSelectedACountOrTheNamesWithTheFilteredColour()
+        public void TheBoxShowsAllSelectedACountOrTheNamesUpToMaxLengthWithTheFilteredColour()
         {
             DataTable funds = Funds();
             UltraFilterButtonView view = View(funds);
@@ -193,6 +193,7 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended.Tests
             funds.Rows[0]["Select"] = true;
             funds.Rows[2]["Select"] = true;
             view.SelectedGridView = new DataView(funds, "Select = true", "", DataViewRowState.CurrentRows);
+            view.MaxLength = 10;
             view.ResolveData();
             Assert.Equal("Growth, Balanced", box.Text);
             Assert.Equal(view.FilteredColour, ((Infragistics.Win.UltraWinEditors.UltraTextEditor)box).Appearance.BackColor);
