@@ -538,12 +538,12 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
         #region Private Methods:TitleCase
         private void TextBoxUltra_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 8)
+            if (e.KeyChar == (char)Keys.Back)
                 return;
             Infragistics.Win.UltraWinEditors.UltraTextEditor txtUltra = (Infragistics.Win.UltraWinEditors.UltraTextEditor)sender;
             if (txtUltra.CharacterCasing == CharacterCasing.Normal || txtUltra == this.txtPinCode)
             {
-                if (((Control)txtUltra).Name == "txtPinCode")
+                if (txtUltra.Name == "txtPinCode")
                 {
                     inputType = pinCodeInputType;
                 }
@@ -578,8 +578,7 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
             string keyTextBefor = txtUltra.Text.Substring(0, keyCharPoint);
             string keyChar = null;
 
-            ushort uiShort = (ushort)GetKeyState(20);
-            bool capsLock = ((uiShort & 0xffff) != 0);
+            bool capsLock = GetKeyState((int)Keys.CapsLock) != 0;
 
             if (keyText.Length < txtUltra.MaxLength && !capsLock)
             {
