@@ -307,7 +307,6 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
 		{
 			bool isResolved = false;
 			string filterClause;
-			string valueType;
 
 			System.Data.DataTable table = null;
 			System.Data.DataRow[] searchRows = null;
@@ -321,11 +320,9 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
 					if(lookupSource.DataSource != null)
 					{
 						table = lookupSource.DataSource;
-						
-						valueType = searchColumn;
 
 						// Get the Filter Clause
-						filterClause = GetFilterClause(valueType, searchValue);
+						filterClause = GetFilterClause(searchColumn, searchValue);
 
 						if(filterClause != null)
 						{
