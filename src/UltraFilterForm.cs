@@ -223,9 +223,7 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
         {
             // parentRow is a grid row index, and the key is read from the grid cell rather than
             // from the table.
-            UltraGridRow activeRow = this.grdParent.Rows[parentRow];
-            object keyValue = activeRow.Cells[parentSource.RefrenceKeyColumn].Value;
-            return keyValue;
+            return this.grdParent.Rows[parentRow].Cells[parentSource.RefrenceKeyColumn].Value;
         }
 
         /// <summary>
@@ -748,7 +746,7 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
             bool currentValue = false;
             UltraGridColumn currCol = null;
             UltraGrid grid = null;
-            UltraGridRow headerRow = null;
+            UltraGridRow childRow = null;
             try
             {
                 grid = (UltraGrid)sender;
@@ -780,21 +778,21 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
                 }
                 else if (grid.Name.Equals(this.grdChild.Name))
                 {
-                    headerRow = grid.ActiveRow;
-                    Object childRefKeySelectedValue = headerRow.Cells[childSource.RefrenceKeyColumn].Value;
+                    childRow = grid.ActiveRow;
+                    Object childRefKeySelectedValue = childRow.Cells[childSource.RefrenceKeyColumn].Value;
                     string parentRefKeyColumn = parentSource.RefrenceKeyColumn;
 
-                    foreach (UltraGridRow dataRow in this.grdParent.Rows)
+                    foreach (UltraGridRow parentRow in this.grdParent.Rows)
                     {
                         // Keys are compared as text, so number and string keys both match.
-                        if (Convert.ToString(dataRow.Cells[parentRefKeyColumn].Value) == Convert.ToString(childRefKeySelectedValue))
+                        if (Convert.ToString(parentRow.Cells[parentRefKeyColumn].Value) == Convert.ToString(childRefKeySelectedValue))
                         {
-                            currentValue = !(bool) headerRow.Cells[columnKey].Value;
+                            currentValue = !(bool) childRow.Cells[columnKey].Value;
                             // Unticking a child also unticks its parent. Ticking a child never
                             // ticks the parent.
                             if (!currentValue)
                             {
-                                this.SetActiveColumnValue(this.parentData, dataRow.Index, columnKey,
+                                this.SetActiveColumnValue(this.parentData, parentRow.Index, columnKey,
                                                           currentValue);
                             }
                         }
@@ -811,10 +809,7 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
 
         private object GetActiveColumnValue(DataTable tableSearch, int rowIndex, string columnName)
         {
-            object currentValue = null;
-            currentValue = tableSearch.Rows[rowIndex][columnName];
-
-            return currentValue;
+            return tableSearch.Rows[rowIndex][columnName];
         }
 
         private void SetActiveColumnValue(DataTable tableSearch, int rowIndex, string columnName, object columnValue)
