@@ -199,7 +199,7 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
                 if (searchValue == null || Convert.ToString(searchValue) == "")
                     return;
                     
-                string s = LookupSource.ValueMember + " = ";
+                string filter = LookupSource.ValueMember + " = ";
 				// The filter string is built per value type so DataTable.Select can parse it:
 				// strings are quoted with embedded single quotes doubled, so O'Brien becomes
 				// 'O''Brien'; dates are quoted as dd MMM yyyy; other types are written with
@@ -207,18 +207,18 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
 				switch (searchValue.GetType().FullName)
 				{
 					case "System.String":
-                        s = s + "'"+searchValue.ToString().Replace("'", "''")+"'";
+                        filter = filter + "'"+searchValue.ToString().Replace("'", "''")+"'";
                         break;
 					case "System.DateTime":
-                        s = s + "'" + Convert.ToDateTime(searchValue).ToString("dd MMM yyyy") + "'";
+                        filter = filter + "'" + Convert.ToDateTime(searchValue).ToString("dd MMM yyyy") + "'";
                         break;
 					default:
-                        s += searchValue.ToString();
+                        filter += searchValue.ToString();
 						break;
 				}
                 // SelectedRow is taken from the unfiltered source table, not the grid's view, and
                 // only the first match is kept when several rows share the value.
-                DataRow[] rows = lookupSource.DataSource.Select(s);
+                DataRow[] rows = lookupSource.DataSource.Select(filter);
                 if (rows != null && rows.Length > 0)
                     rowSelected = rows[0];
 			}
@@ -244,7 +244,7 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
 		/// </summary>
 		private void UltraLookupForm_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			if ((int)e.KeyChar == (int)Keys.Escape)
+			if (e.KeyChar == (char)Keys.Escape)
 			{
 				this.Close();
 			}
