@@ -40,7 +40,7 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
         private const string SELECT_COLUMN = "Select";
         private DataTable gridData = null; 
         private UltraGridBand availableGridBand = null;
-        private UltraGridBand SelectedGridBand = null;
+        private UltraGridBand selectedGridBand = null;
         
         private bool showUpDownButton = false;
         private string caption = "";
@@ -225,8 +225,7 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
         private void FilterGridData()
         {
             // ------ For Available Grid ------
-            string strExpression = "";
-            strExpression = SELECT_COLUMN + " = false ";
+            string strExpression = SELECT_COLUMN + " = false ";
 
             // Both grids are views over the same table and differ only by the Select flag. A row
             // therefore appears in exactly one grid at a time.
@@ -245,7 +244,7 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
             DataView dataView1 = new DataView(gridData, strExpression, "", DataViewRowState.CurrentRows);
             
             this.ugSelected.DataSource = dataView1;
-            SelectedGridBand = this.ugSelected.DisplayLayout.Bands[0];
+            selectedGridBand = this.ugSelected.DisplayLayout.Bands[0];
              
             SetGridFormat(this.ugSelected, SelectedGridColumns);
         }
