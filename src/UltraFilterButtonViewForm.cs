@@ -60,7 +60,7 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
         private const Byte WIDTH_NAV_BUTTONS = 49;
         #endregion
 
-        #region UItraFilterButtonViewForm Properties
+        #region UltraFilterButtonViewForm Properties
 
         #region Non-Browsable properties
 
@@ -360,22 +360,19 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
             if (showUpDownButton)
             {
                 DataRow drNew = null;
-                DataTable dtCheckAllRow = null;
-                dtCheckAllRow = dt.Clone();
+                DataTable dtSelectedRows = dt.Clone();
                 foreach (UltraGridRow drGrid in ultraFilterFullview.SelectedGrid.Rows)
                 {
-                    drNew = dtCheckAllRow.NewRow();
+                    drNew = dtSelectedRows.NewRow();
                     for (int w_indxCell = 0; w_indxCell < drGrid.Cells.Count; w_indxCell++)
                     {
                         // Copies by position, so the grid's cells must line up one-to-one with
                         // dt's columns.
                         drNew[w_indxCell] = drGrid.Cells[w_indxCell].Value;
                     }
-                    dtCheckAllRow.Rows.Add(drNew);
+                    dtSelectedRows.Rows.Add(drNew);
                 }
-                selectedGridView = dtCheckAllRow.DefaultView;
-                drNew = null;
-                dtCheckAllRow = null;
+                selectedGridView = dtSelectedRows.DefaultView;
             }
             else
             {
