@@ -234,15 +234,13 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
         /// </summary>
         private bool IsMaxLengthValid(Int16 length)
         {
-            bool retValue = false;
             // A length outside 0..32767 is rejected, and the calling setter then leaves the
             // editor's current MaxLength unchanged without any error.
             if (length > MAX_LENGTH || length < MIN_LENGTH)
             {
-                return retValue;
+                return false;
             }
-            retValue = true;
-            return retValue;
+            return true;
         }
         /// <summary>
         /// Sets the Caption/Header for PhoneBox.
@@ -288,8 +286,8 @@ namespace Bralerio.Windows.Forms.InfragisticsExtended
 
             // A caption takes room at the top of the group box, so both panels move down 16
             // pixels. For example, a horizontal layout with a caption puts pnlPhoneBox2 at top 26
-            // instead of 10. Line 263 and the style branches reset the positions first, so
-            // repeated calls do not add the offset again.
+            // instead of 10. The reset at the top and the style branches place the panels first,
+            // so repeated calls do not add the offset again.
             if (ultraGroupPhone.Text != null && ultraGroupPhone.Text.Length > 0)
             {
                 pnlPhoneBox1.Top = pnlPhoneBox1.Top + 16;
